@@ -1,0 +1,6 @@
+public enum BoostType
+{
+    FiveBallsBoost = 0,        
+    ColorBallBoost,  
+    FireBallBoost
+}

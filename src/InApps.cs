@@ -1,0 +1,7 @@
+using UnityEngine;
+using PathologicalGames;
+using Prime31;
+
+public class InApps: MonoBehaviour {
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelEditorBase : MonoBehaviour {
+
+    public Sprite[] sprites;
+    public Sprite[] backgrounds;
+}

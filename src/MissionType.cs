@@ -1,0 +1,6 @@
+public enum MissionType
+{
+    Stars = 0,
+    CircleEntity,
+    Entity
+}

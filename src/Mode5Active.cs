@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Mode5Active : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+        if (PlayerPrefs.GetInt("modeselection") == 5)
+        {
+            this.gameObject.SetActive(true);
+        }
+        else
+        {
+            this.gameObject.SetActive(false);
+        }
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

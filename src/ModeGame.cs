@@ -1,0 +1,6 @@
+public enum ModeGame
+{
+    Vertical = 0,
+    Rounded,
+    Animals
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Slot : MonoBehaviour {
+    public string id;
+    void Start () {
+    }
+	void Update () {
+    }
+}

@@ -1,0 +1,5 @@
+public enum Target
+{
+    Top = 0,
+    Chicken
+}
