@@ -72,6 +72,11 @@ public class GameConfig : MonoBehaviour
 		public void restore ()
 		{
 				Debug.Log ("restore");
+				GoogleIAB.queryInventory (new string[] {
+				"com.sweet.bubble.smash.noads",
+				"com.sweet.bubble.smash.1000coins",
+				"com.sweet.bubble.smash.unlocklevelsandmodes"
+				});
 				}
 		public void AddCoinsForuserbuy ()
 		{
