@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using InitScriptName;
 using Prime31;
 using UnityEngine;
@@ -40,7 +41,7 @@ public abstract class Host
 	{
 		var o = new GameObject (name, scripts);
 		foreach (var c in o.components)
-			foreach (var f in c.GetType ().GetFields ().Where (f => f.FieldType == typeof (GameObject)))
+			foreach (var f in c.GetType ().GetFields (BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where (f => f.FieldType == typeof (GameObject)))
 				f.SetValue (c, new GameObject (f.Name));
 		o.SendMessage ("Awake");
 		o.SendMessage ("Start");

@@ -1,3 +1,4 @@
+using Prime31;
 using UnityEngine;
 using Xunit;
 
@@ -20,5 +21,33 @@ public class StartTests : Host
 		PlayerPrefs.SetString ("noadsbuy", "true");
 		FirstScene ();
 		Assert.Equal ((2, "true"), (PlayerPrefs.GetInt ("Lifes"), PlayerPrefs.GetString ("noadsbuy")));
+	}
+
+	[Fact]
+	public void AdsShowTheLoadedInterstitialElseUnityAdsAndNothingAfterNoAds ()
+	{
+		var config = FirstScene ();
+		config.showAdmob ();
+		Assert.Equal (1, Lines ("[Unity Ads] ad shown"));
+
+		config.loadAdmob ();
+		config.showAdmob ();
+		Assert.Equal (1, Lines ("[AdMob] interstitial shown"));
+		Time.Advance (89);
+		Assert.False (AdMobAndroid.interstitialLoaded);
+		Time.Advance (1);
+		Assert.True (AdMobAndroid.interstitialLoaded);
+
+		PlayerPrefs.SetString ("noadsbuy", "true");
+		config.showAdmob ();
+		Assert.Equal ((2, 1), (Lines ("[Unity Ads] ad shown"), Lines ("[AdMob] interstitial shown")));
+	}
+
+	[Fact]
+	public void UnityAdsAreInitializedOnceWithTheAndroidGameId ()
+	{
+		Wake ("Ads", typeof (UnityAdsExample));
+		Wake ("Ads", typeof (UnityAdsExample));
+		Assert.Equal (1, Lines ("initialized with game id YOUR_ANDROID_GAME_ID"));
 	}
 }
