@@ -58,7 +58,7 @@ namespace Prime31
 			if (paid.Contains (sku) && owned.Add (sku))
 				GoogleIABManager.purchaseSucceededEvent?.Invoke (new GooglePurchase { productId = sku });
 			else
-				GoogleIABManager.purchaseFailedEvent?.Invoke ("purchase not paid", 1);
+				GoogleIABManager.purchaseFailedEvent?.Invoke (paid.Contains (sku) ? sku + " is owned already" : "purchase not paid", 1);
 		}
 
 		public static void consumeProduct (string sku)
