@@ -11,7 +11,6 @@ public class GameConfig : MonoBehaviour
 		{
 				mee = this;
 				DontDestroyOnLoad (this.gameObject);
-				loadAdmob ();
 				Invoke ("loadNextScene", 2f);
 				if (PlayerPrefs.GetString ("isFirsttime") == string.Empty) {
 						PlayerPrefs.SetString ("isFirsttime", "true");
@@ -27,6 +26,7 @@ public class GameConfig : MonoBehaviour
 						PlayerPrefs.Save ();
 						Debug.Log ("in side if.....");
 				}
+				loadAdmob ();
 
 		}
 

@@ -15,7 +15,7 @@ public class ScreenTests : Host
 			Click (button);
 			Assert.Equal (scene, Application.levelToLoad);
 		}
-		Assert.Equal (1, Lines ("[Unity Ads] ad shown"));
+		Assert.Equal (1, Lines ("[AdMob] interstitial shown"));
 	}
 
 	[Fact]
@@ -50,7 +50,7 @@ public class ScreenTests : Host
 		Assert.Equal ((3.96f, 3.95f, -1.22f, 1.2f), (Named ("HelpBt").transform.position.y, Named ("titelmode").transform.position.y,
 			Named ("mode5").transform.position.x, Named ("mode6").transform.position.x));
 		Assert.Equal ((true, -1.22f, 1.3f), (Named ("lock3").activeSelf, Named ("lock3").transform.position.x, Named ("lock4").transform.position.x));
-		Assert.Equal (1, Lines ("[Unity Ads] ad shown"));
+		Assert.Equal (1, Lines ("[AdMob] interstitial shown"));
 
 		PlayerPrefs.SetInt ("unlockmodes", 4);
 		Wake ("ModeLocksCheck", typeof (ModeLocksCheck));

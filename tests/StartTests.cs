@@ -15,7 +15,7 @@ public class StartTests : Host
 		Assert.Null (Application.levelToLoad);
 		Time.Advance (1);
 		Assert.Equal ("Menu", Application.levelToLoad);
-		Assert.Equal (1, Lines ("[Unity Ads] ad shown"));
+		Assert.Equal (1, Lines ("[AdMob] interstitial shown"));
 
 		PlayerPrefs.SetInt ("Lifes", 2);
 		PlayerPrefs.SetString ("noadsbuy", "true");
@@ -28,11 +28,9 @@ public class StartTests : Host
 	{
 		var config = FirstScene ();
 		config.showAdmob ();
-		Assert.Equal (1, Lines ("[Unity Ads] ad shown"));
-
-		config.loadAdmob ();
-		config.showAdmob ();
 		Assert.Equal (1, Lines ("[AdMob] interstitial shown"));
+		config.showAdmob ();
+		Assert.Equal (1, Lines ("[Unity Ads] ad shown"));
 		Time.Advance (89);
 		Assert.False (AdMobAndroid.interstitialLoaded);
 		Time.Advance (1);
