@@ -1,23 +1,22 @@
-using System;
 using System.Xml.Serialization;
 
 public class map {
-    [XmlAttributeAttribute("version")]
-    public System.String version;
+    [XmlAttribute("version")]
+    public string version;
 
-    [XmlAttributeAttribute("orientation")]
-    public System.String orientation;
+    [XmlAttribute("orientation")]
+    public string orientation;
 
-    [XmlAttributeAttribute("width")]
-    public System.String width;
+    [XmlAttribute("width")]
+    public string width;
 
-    [XmlAttributeAttribute("height")]
-    public System.String height;
+    [XmlAttribute("height")]
+    public string height;
 
-    [XmlAttributeAttribute("tilewidth")]
-    public System.String tilewidth;
+    [XmlAttribute("tilewidth")]
+    public string tilewidth;
 
-    [XmlAttributeAttribute("tileheight")]
-    public System.String tileheight;
+    [XmlAttribute("tileheight")]
+    public string tileheight;
 
 }
