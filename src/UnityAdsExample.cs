@@ -7,14 +7,9 @@ public class UnityAdsExample : MonoBehaviour {
     [SerializeField] private string iosGameId = "YOUR_IOS_GAME_ID";
     void Start()
     {
-        string gameId = null;
-
-        gameId = androidGameId;
-
-
         if (Advertisement.isSupported && !Advertisement.isInitialized)
         {
-            Advertisement.Initialize(gameId, testMode);
+            Advertisement.Initialize(androidGameId, testMode);
         }
     }
 }
